@@ -109,7 +109,7 @@ namespace Diablo_Launcher {
 				Diablo_Launcher.My.MyProject.Computer.FileSystem.CreateDirectory("./tmp");
 			foreach (string _fileEntry in Diablo_Launcher.My.MyProject.Computer.FileSystem.GetFiles("./tmp/", Microsoft.VisualBasic.FileIO.SearchOption.SearchAllSubDirectories, "*.*")) {
 				try {
-					Diablo_Launcher.My.MyProject.Computer.FileSystem.DeleteFile(_fileEntry, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.DeletePermanently);
+					Diablo_Launcher.My.MyProject.Computer.FileSystem.DeleteFile(_fileEntry, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.DeletePermanently, Microsoft.VisualBasic.FileIO.UICancelOption.ThrowException);
 				} catch (Exception ex) {
 				}
 			}
@@ -355,7 +355,7 @@ namespace Diablo_Launcher {
 
 							// Compare CRC sums
 							string fileChecksum = this.GetCRC32(fileName);
-							if (crcSum.Equals(fileChecksum) & !downloadFinished) {
+							if (!crcSum.Equals("") & crcSum.Equals(fileChecksum) & !downloadFinished) {
 								this.Log("File " + fileName + " is up-to-date");
 								downloadFinished = true;
 							}
@@ -396,7 +396,7 @@ namespace Diablo_Launcher {
 
 											// Check if CRC matches
 											fileChecksum = this.GetCRC32(fileName);
-											if (!crcSum.Equals(fileChecksum)) {
+											if (!crcSum.Equals("") & !crcSum.Equals(fileChecksum)) {
 												this.Log("Checksum of downloaded file (" + fileName + ") from " + _downloadUrl + " doesn't match the specified checksum. Please try again later.");
 												return;
 											}
