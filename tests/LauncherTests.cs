@@ -1,30 +1,25 @@
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Diablo_Launcher.Tests {
 	
+	using System.IO;
 	using Diablo_Launcher.My;
 	using Xunit;
 	
 	
 	/// <summary>
-	/// One test a job of the launcher, through Form1 as the application creates it.
+	/// One test a job of the launcher, through Form1 as the application creates it, each in a game folder of
+	/// its own and with the update server stand-in from stubs/ serving a folder that the test writes.
 	/// </summary>
 	public class LauncherTests : System.IDisposable {
 		
+		private const string RealmKey = "HKEY_CURRENT_USER\\Software\\Blizzard Entertainment\\Diablo II";
+		private const string Url = "http://www.realm-portal.example/downloads/";
+		private static readonly string Stubs = Path.GetFullPath(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs"));
+		
 		private readonly string startDirectory = System.Environment.CurrentDirectory;
-		
-		/// <summary>
-		/// Each test works in a game folder of its own.
-		/// </summary>
-		public LauncherTests() {
-			string gameFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "launcher-test-" + System.Guid.NewGuid().ToString("N"));
-			System.IO.Directory.CreateDirectory(gameFolder);
-			System.Environment.CurrentDirectory = gameFolder;
-		}
-		
-		public void Dispose() {
-			string gameFolder = System.Environment.CurrentDirectory;
-			System.Environment.CurrentDirectory = this.startDirectory;
-			System.IO.Directory.Delete(gameFolder, true);
-		}
+		private readonly string root = Path.Combine(Path.GetTempPath(), "launcher-test-" + System.Guid.NewGuid().ToString("N"));
+		private readonly System.Diagnostics.Process server;
 		
 		/// <summary>
 		/// The application class, with its main form handed out.
@@ -37,34 +32,219 @@ namespace Diablo_Launcher.Tests {
 		}
 		
 		/// <summary>
-		/// Shows the form and pumps its events until the condition holds, or fails after 30 seconds.
+		/// Lays out the game folder with realm.reg and the game and regedit stand-ins, and starts the update server.
 		/// </summary>
-		private static void ShowUntil(Form1 form, System.Func<bool> condition) {
+		public LauncherTests() {
+			Directory.CreateDirectory(Path.Combine(this.root, "site/downloads"));
+			Directory.CreateDirectory(Path.Combine(this.root, "game"));
+			System.Environment.CurrentDirectory = Path.Combine(this.root, "game");
+			File.Copy(Path.Combine(Stubs, "Diablo II.exe"), "Diablo II.exe");
+			File.Copy(Path.Combine(Stubs, "regedit.exe"), "regedit.exe");
+			File.Copy(Path.Combine(Stubs, "downloads/realm.reg"), "realm.reg");
+			System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo("python3", "\"" + Path.Combine(Stubs, "update_server.py") + "\" \"" + Path.Combine(this.root, "site") + "\"");
+			psi.UseShellExecute = false;
+			psi.RedirectStandardOutput = true;
+			this.server = System.Diagnostics.Process.Start(psi);
+			System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:" + this.server.StandardOutput.ReadLine());
+		}
+		
+		public void Dispose() {
+			this.server.Kill();
+			System.Environment.CurrentDirectory = this.startDirectory;
+			Directory.Delete(this.root, true);
+		}
+		
+		/// <summary>
+		/// Writes a file that the update server serves under downloads/.
+		/// </summary>
+		private void Serve(string name, string content) {
+			File.WriteAllText(Path.Combine(this.root, "site/downloads", name), content);
+		}
+		
+		/// <summary>
+		/// The files.xml entry of a served file, with its crc unless crc is null.
+		/// </summary>
+		private static string Entry(string name, string crc) {
+			return "  <file name=\"" + name + "\"" + (crc == null ? "" : " crc=\"" + crc + "\"") + ">\n    <url>" + Url + name + "</url>\n  </file>\n";
+		}
+		
+		/// <summary>
+		/// Serves files.xml with the given entries, then shows the main form and pumps its events until the condition holds.
+		/// </summary>
+		private Form1 Update(System.Func<Form1, bool> done, params string[] entries) {
+			this.Serve("files.xml", "<files>\n" + string.Concat(entries) + "</files>\n");
+			File.Delete("laucnher_log.txt");
+			Form1 form = new TestApplication().CreateMainForm();
 			form.Show();
 			System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
-			while (!condition() && watch.Elapsed.TotalSeconds < 30) {
+			while (!done(form) && watch.Elapsed.TotalSeconds < 30) {
 				System.Windows.Forms.Application.DoEvents();
 				System.Threading.Thread.Sleep(10);
 			}
-			Assert.True(condition());
+			Assert.True(done(form));
+			return form;
+		}
+		
+		private static bool Ready(Form1 form) {
+			return form.playBtn.Enabled;
+		}
+		
+		private static string Log() {
+			try {
+				return File.ReadAllText("laucnher_log.txt");
+			} catch (IOException) {
+				return "";
+			}
 		}
 		
 		[Fact]
 		public void MainFormComesUpWithResourcesAndSettings() {
 			MySettings.Default.chkboxW = false;
 			try {
-				using (Form1 form = new TestApplication().CreateMainForm()) {
-					System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:1");
-					ShowUntil(form, () => form.playBtn.Text == "Error!");
+				using (Form1 form = this.Update(Ready)) {
 					Assert.Equal(new System.Drawing.Size(397, 137), form.PictureBox1.Image.Size);
-					Assert.NotNull(form.Icon);
+					Assert.Equal(0, form.Icon.ToBitmap().GetPixel(8, 8).A);
 					Assert.False(form.wChk.Checked);
 					Assert.True(form.skipChk.Checked);
 					Assert.False(form.nsChk.Checked);
 					Assert.False(form.dfxChk.Checked);
 				}
 			} finally {
-				MySettings.Default.chkboxW = true;
+				MySettings.Default.Reload();
+			}
+		}
+		
+		[Fact]
+		public void UpdateFetchesMissingAndOutdatedFiles() {
+			this.Serve("old.txt", "new old");
+			this.Serve("same.txt", "same");
+			File.WriteAllText("old.txt", "old");
+			File.WriteAllText("same.txt", "same");
+			Directory.CreateDirectory(Path.Combine(this.root, "site/downloads/data"));
+			this.Serve("data/missing.txt", "new missing");
+			using (Form1 form = this.Update(Ready, Entry("data/missing.txt", "5E93AB0B"), Entry("old.txt", "3500E839"), Entry("same.txt", "FC50F144"))) {
+				Assert.Equal("Play", form.playBtn.Text);
+			}
+			Assert.Equal("new missing", File.ReadAllText("data/missing.txt"));
+			Assert.Equal("new old", File.ReadAllText("old.txt"));
+			Assert.Equal("old", File.ReadAllText("tmp/old.txt"));
+			string log = Log();
+			Assert.Contains("Searching for updates...", log);
+			Assert.Contains("Downloading file ./data/missing.txt from " + Url + "data/missing.txt", log);
+			Assert.Contains("Successfully downloaded file old.txt from " + Url + "old.txt", log);
+			Assert.Contains("File same.txt is up-to-date", log);
+			Assert.DoesNotContain("Downloading file same.txt", log);
+			Assert.Contains("Finished checking 3 file(s) for updates", log);
+		}
+		
+		[Fact]
+		public void UpdateErrorPaths() {
+			System.Net.IWebProxy served = System.Net.WebRequest.DefaultWebProxy;
+			System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:1");
+			using (Form1 form = this.Update(f => Log().Contains("An error occured checking for updates. Please try again later."))) {
+				Assert.Equal("Error!", form.playBtn.Text);
+			}
+			System.Net.WebRequest.DefaultWebProxy = served;
+			
+			this.Serve("bad.txt", "served");
+			using (Form1 form = this.Update(f => Log().Contains("Checksum of downloaded file (bad.txt) from " + Url + "bad.txt doesn't match"), Entry("bad.txt", "FB286A06"))) {
+				Assert.False(form.playBtn.Enabled);
+			}
+			
+			this.Serve("x", "served");
+			using (Form1 form = this.Update(f => Log().Contains("invalid file name ../x."), Entry("../x", "AEB960A7"))) {
+				Assert.False(form.playBtn.Enabled);
+			}
+			Assert.False(File.Exists("../x"));
+			
+			this.Serve("fetched.txt", "served");
+			this.Serve("kept.txt", "served");
+			File.WriteAllText("kept.txt", "kept");
+			using (Form1 form = this.Update(Ready, Entry("fetched.txt", null), Entry("kept.txt", null))) {
+			}
+			Assert.Equal("served", File.ReadAllText("fetched.txt"));
+			Assert.Equal("kept", File.ReadAllText("kept.txt"));
+			Assert.Contains("Successfully downloaded file fetched.txt", Log());
+			Assert.Contains("File kept.txt already exists, no need to download again.", Log());
+		}
+		
+		[Fact]
+		public void TmpIsClearedOnStart() {
+			Directory.CreateDirectory("tmp/old");
+			File.WriteAllText("tmp/stale.txt", "stale");
+			File.WriteAllText("tmp/old/stale.txt", "stale");
+			using (Form1 form = this.Update(Ready)) {
+			}
+			Assert.False(File.Exists("tmp/stale.txt"));
+			Assert.False(File.Exists("tmp/old/stale.txt"));
+		}
+		
+		[Fact]
+		public void RealmRegIsImportedWhenTheRealmIsNotSet() {
+			Microsoft.Win32.Registry.SetValue(RealmKey, "BNETIP", "127.0.0.1");
+			using (Form1 form = this.Update(Ready)) {
+			}
+			Assert.Equal("/s " + Path.Combine(MyProject.Application.Info.DirectoryPath, "realm.reg") + "\n", File.ReadAllText("regedit_args.txt"));
+			
+			File.Delete("regedit_args.txt");
+			Microsoft.Win32.Registry.SetValue(RealmKey, "BNETIP", "203.0.113.136");
+			using (Form1 form = this.Update(Ready)) {
+			}
+			Assert.False(File.Exists("regedit_args.txt"));
+		}
+		
+		/// <summary>
+		/// Ticks the flags, clicks Play and returns the arguments that the game stand-in recorded.
+		/// </summary>
+		private string Play(bool w, bool ns, bool dfx) {
+			File.Delete("game_args.txt");
+			using (Form1 form = this.Update(Ready)) {
+				form.wChk.Checked = w;
+				form.nsChk.Checked = ns;
+				form.dfxChk.Checked = dfx;
+				form.playBtn.PerformClick();
+				Assert.True(form.IsDisposed);
+			}
+			System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+			while (!File.Exists("game_args.txt") && watch.Elapsed.TotalSeconds < 10) {
+				System.Threading.Thread.Sleep(10);
+			}
+			return File.ReadAllText("game_args.txt");
+		}
+		
+		[Fact]
+		public void PlayStartsTheGameWithTheTickedFlags() {
+			try {
+				Assert.Equal("-w -res800 -nohide -skiptobnet\n", this.Play(true, false, false));
+				Assert.Equal("-skiptobnet -ns -3dfx\n", this.Play(false, true, true));
+			} finally {
+				MySettings.Default.Reload();
+			}
+			string layers = "HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion\\AppCompatFlags\\Layers";
+			Assert.Equal("~ DisableNXShowUI RUNASADMIN", Microsoft.Win32.Registry.GetValue(layers, System.Environment.CurrentDirectory + "\\Diablo II.exe", null));
+		}
+		
+		[Fact]
+		public void LaunchFlagsAreKept() {
+			using (Form1 form = this.Update(Ready)) {
+				form.dfxChk.Checked = true;
+				Assert.True(MySettings.Default.chkbox3dfx);
+			}
+			try {
+				MySettings.Default.Save();
+				Assert.True(new MySettings().chkbox3dfx);
+			} finally {
+				MySettings.Default.chkbox3dfx = false;
+				MySettings.Default.Save();
+			}
+		}
+		
+		[Fact]
+		public void GetCRC32() {
+			File.WriteAllText("check.txt", string.Concat(System.Linq.Enumerable.Repeat("123456789", 1000)));
+			using (Form1 form = new TestApplication().CreateMainForm()) {
+				Assert.Equal("407589CF", form.GetCRC32("check.txt"));
+				Assert.Equal("", form.GetCRC32("missing.txt"));
 			}
 		}
 	}
