@@ -181,16 +181,20 @@ namespace Diablo_Launcher.Tests {
 		
 		[Fact]
 		public void RealmRegIsImportedWhenTheRealmIsNotSet() {
-			Microsoft.Win32.Registry.SetValue(RealmKey, "BNETIP", "127.0.0.1");
-			using (Form1 form = this.Update(Ready)) {
+			try {
+				Microsoft.Win32.Registry.SetValue(RealmKey, "BNETIP", "127.0.0.1");
+				using (Form1 form = this.Update(Ready)) {
+				}
+				Assert.Equal("/s " + Path.Combine(MyProject.Application.Info.DirectoryPath, "realm.reg") + "\n", File.ReadAllText("regedit_args.txt"));
+				
+				File.Delete("regedit_args.txt");
+				Microsoft.Win32.Registry.SetValue(RealmKey, "BNETIP", "203.0.113.136");
+				using (Form1 form = this.Update(Ready)) {
+				}
+				Assert.False(File.Exists("regedit_args.txt"));
+			} finally {
+				Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\Blizzard Entertainment\\Diablo II", true).DeleteValue("BNETIP");
 			}
-			Assert.Equal("/s " + Path.Combine(MyProject.Application.Info.DirectoryPath, "realm.reg") + "\n", File.ReadAllText("regedit_args.txt"));
-			
-			File.Delete("regedit_args.txt");
-			Microsoft.Win32.Registry.SetValue(RealmKey, "BNETIP", "203.0.113.136");
-			using (Form1 form = this.Update(Ready)) {
-			}
-			Assert.False(File.Exists("regedit_args.txt"));
 		}
 		
 		/// <summary>
