@@ -69,20 +69,27 @@ namespace Diablo_Launcher.Tests {
 		}
 		
 		/// <summary>
-		/// Serves files.xml with the given entries, then shows the main form and pumps its events until the condition holds.
+		/// Serves files.xml with the given entries, then shows the main form until the condition holds.
 		/// </summary>
 		private Form1 Update(System.Func<Form1, bool> done, params string[] entries) {
 			this.Serve("files.xml", "<files>\n" + string.Concat(entries) + "</files>\n");
 			File.Delete("laucnher_log.txt");
 			Form1 form = new TestApplication().CreateMainForm();
 			form.Show();
+			WaitFor(() => done(form), 30);
+			return form;
+		}
+		
+		/// <summary>
+		/// Pumps the window events until the condition holds, or fails after the given seconds.
+		/// </summary>
+		private static void WaitFor(System.Func<bool> condition, int seconds) {
 			System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
-			while (!done(form) && watch.Elapsed.TotalSeconds < 30) {
+			while (!condition() && watch.Elapsed.TotalSeconds < seconds) {
 				System.Windows.Forms.Application.DoEvents();
 				System.Threading.Thread.Sleep(10);
 			}
-			Assert.True(done(form));
-			return form;
+			Assert.True(condition());
 		}
 		
 		private static bool Ready(Form1 form) {
@@ -209,10 +216,7 @@ namespace Diablo_Launcher.Tests {
 				form.playBtn.PerformClick();
 				Assert.True(form.IsDisposed);
 			}
-			System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
-			while (!File.Exists("game_args.txt") && watch.Elapsed.TotalSeconds < 10) {
-				System.Threading.Thread.Sleep(10);
-			}
+			WaitFor(() => File.Exists("game_args.txt"), 10);
 			return File.ReadAllText("game_args.txt");
 		}
 		
