@@ -268,6 +268,7 @@ namespace Diablo_Launcher {
 		private void Downloads_ProgressChanged(object sender, System.Net.DownloadProgressChangedEventArgs e) {
 			double num1 = double.Parse(e.BytesReceived.ToString());
 			double num2 = double.Parse(e.TotalBytesToReceive.ToString());
+			if (num2 <= 0) return; // The server sent no length, so the progress is unknown
 			double num3 = num1 / num2 * 100;
 			this.SetProgress(int.Parse(System.Math.Truncate(num3).ToString()));
 		}

@@ -92,6 +92,31 @@ namespace Diablo_Launcher.Tests {
 			Assert.True(condition());
 		}
 		
+		/// <summary>
+		/// Serves the next two requests from the served folder as a server does that sends no Content-Length,
+		/// and returns the port.
+		/// </summary>
+		private int ServeWithoutLength() {
+			System.Net.Sockets.TcpListener listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			listener.Start();
+			System.Threading.Thread thread = new System.Threading.Thread(() => {
+				for (int i = 0; i < 2; i++) {
+					using (System.Net.Sockets.TcpClient client = listener.AcceptTcpClient()) {
+						StreamReader reader = new StreamReader(client.GetStream());
+						string path = new System.Uri(reader.ReadLine().Split(' ')[1]).AbsolutePath;
+						while (!string.IsNullOrEmpty(reader.ReadLine())) {
+						}
+						byte[] response = System.Text.Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\n\r\n" + File.ReadAllText(this.root + "/site" + path));
+						client.GetStream().Write(response, 0, response.Length);
+					}
+				}
+				listener.Stop();
+			});
+			thread.IsBackground = true;
+			thread.Start();
+			return ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+		}
+		
 		private static bool Ready(Form1 form) {
 			return form.playBtn.Enabled;
 		}
@@ -152,6 +177,19 @@ namespace Diablo_Launcher.Tests {
 				Assert.Equal("Error!", form.playBtn.Text);
 			}
 			System.Net.WebRequest.DefaultWebProxy = served;
+			
+			// The launcher in a process of its own, as the test host passes over an exception on another thread
+			this.Serve("unsized.txt", "served");
+			this.Serve("files.xml", "<files>\n" + Entry("unsized.txt", "AEB960A7") + "</files>\n");
+			System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo("mono", "\"" + Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Diablo_Launcher.exe") + "\"");
+			psi.UseShellExecute = false;
+			psi.EnvironmentVariables["http_proxy"] = "http://127.0.0.1:" + this.ServeWithoutLength();
+			using (System.Diagnostics.Process launcher = System.Diagnostics.Process.Start(psi)) {
+				WaitFor(() => launcher.HasExited || Log().Contains("Finished checking"), 30);
+				Assert.False(launcher.HasExited);
+				launcher.Kill();
+			}
+			Assert.Equal("served", File.ReadAllText("unsized.txt"));
 			
 			this.Serve("bad.txt", "served");
 			using (Form1 form = this.Update(f => Log().Contains("Checksum of downloaded file (bad.txt) from " + Url + "bad.txt doesn't match"), Entry("bad.txt", "FB286A06"))) {
