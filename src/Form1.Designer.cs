@@ -341,8 +341,8 @@ namespace Diablo_Launcher {
 							// Making folders if they don't exist
 							if (fileName.Contains("/")) {
 								string[] directory = Microsoft.VisualBasic.Strings.Split(fileName, "/");
-								if (!Diablo_Launcher.My.MyProject.Computer.FileSystem.DirectoryExists("./" + directory[0]))
-									Diablo_Launcher.My.MyProject.Computer.FileSystem.CreateDirectory("./" + directory[0]);
+								if (!Diablo_Launcher.My.MyProject.Computer.FileSystem.DirectoryExists("./" + string.Join("/", directory, 0, directory.Length - 1)))
+									Diablo_Launcher.My.MyProject.Computer.FileSystem.CreateDirectory("./" + string.Join("/", directory, 0, directory.Length - 1));
 								fileName = "./" + fileName;
 							}
 
