@@ -371,6 +371,7 @@ namespace Diablo_Launcher {
 											// Not? Move the file to the tmp folder and download the new one
 											if (System.IO.File.Exists(fileName)) {
 												try {
+													Diablo_Launcher.My.MyProject.Computer.FileSystem.CreateDirectory(System.IO.Path.GetDirectoryName("./tmp/" + fileName));
 													System.IO.File.Move(fileName, "./tmp/" + fileName);
 												} catch (Exception ex) {
 												}

@@ -148,22 +148,23 @@ namespace Diablo_Launcher.Tests {
 		
 		[Fact]
 		public void UpdateFetchesMissingAndOutdatedFiles() {
-			this.Serve("old.txt", "new old");
-			this.Serve("same.txt", "same");
-			File.WriteAllText("old.txt", "old");
-			File.WriteAllText("same.txt", "same");
 			Directory.CreateDirectory(Path.Combine(this.root, "site/downloads/data/maps"));
+			this.Serve("data/old.txt", "new old");
+			this.Serve("same.txt", "same");
+			Directory.CreateDirectory("data");
+			File.WriteAllText("data/old.txt", "old");
+			File.WriteAllText("same.txt", "same");
 			this.Serve("data/maps/missing.txt", "new missing");
-			using (Form1 form = this.Update(Ready, Entry("data/maps/missing.txt", "5E93AB0B"), Entry("old.txt", "3500E839"), Entry("same.txt", "FC50F144"))) {
+			using (Form1 form = this.Update(Ready, Entry("data/maps/missing.txt", "5E93AB0B"), Entry("data/old.txt", "3500E839"), Entry("same.txt", "FC50F144"))) {
 				Assert.Equal("Play", form.playBtn.Text);
 			}
 			Assert.Equal("new missing", File.ReadAllText("data/maps/missing.txt"));
-			Assert.Equal("new old", File.ReadAllText("old.txt"));
-			Assert.Equal("old", File.ReadAllText("tmp/old.txt"));
+			Assert.Equal("new old", File.ReadAllText("data/old.txt"));
+			Assert.Equal("old", File.ReadAllText("tmp/data/old.txt"));
 			string log = Log();
 			Assert.Contains("Searching for updates...", log);
 			Assert.Contains("Downloading file ./data/maps/missing.txt from " + Url + "data/maps/missing.txt", log);
-			Assert.Contains("Successfully downloaded file old.txt from " + Url + "old.txt", log);
+			Assert.Contains("Successfully downloaded file ./data/old.txt from " + Url + "data/old.txt", log);
 			Assert.Contains("File same.txt is up-to-date", log);
 			Assert.DoesNotContain("Downloading file same.txt", log);
 			Assert.Contains("Finished checking 3 file(s) for updates", log);
