@@ -379,6 +379,7 @@ namespace Diablo_Launcher {
 
 											// Download it
 											string _downloadUrl = xmllist.ReadInnerXml();
+											endReached = xmllist.NodeType == System.Xml.XmlNodeType.EndElement; // On </file> already when no whitespace follows </url>
 											this.Log("Downloading file " + fileName + " from " + _downloadUrl);
 											downloads = new System.Net.WebClient();
 											downloads.DownloadProgressChanged += this.Downloads_ProgressChanged;

@@ -168,6 +168,12 @@ namespace Diablo_Launcher.Tests {
 			Assert.Contains("File same.txt is up-to-date", log);
 			Assert.DoesNotContain("Downloading file same.txt", log);
 			Assert.Contains("Finished checking 3 file(s) for updates", log);
+			
+			// A list with no whitespace between the elements
+			File.Delete("data/old.txt");
+			using (Form1 form = this.Update(Ready, (Entry("data/old.txt", "3500E839") + Entry("same.txt", "FC50F144")).Replace("\n", "").Replace("  ", ""))) {
+			}
+			Assert.Contains("Finished checking 2 file(s) for updates", Log());
 		}
 		
 		[Fact]
