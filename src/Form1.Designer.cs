@@ -15,6 +15,11 @@ namespace Diablo_Launcher {
 		private bool updateAvailable;
 		
 		/// <summary>
+		/// The error of the last finished download, or null.
+		/// </summary>
+		private Exception downloadError;
+		
+		/// <summary>
 		/// Required designer variable.
 		/// </summary>
 		private System.ComponentModel.IContainer components;
@@ -280,6 +285,7 @@ namespace Diablo_Launcher {
 		/// <param name="e">Event arguments.</param>
 		private void Downloads_DownloadCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e) {
 			this.SetProgress(0);
+			this.downloadError = e.Error;
 			lock (e.UserState) { System.Threading.Monitor.Pulse(e.UserState); }
 		}
 		
@@ -389,6 +395,7 @@ namespace Diablo_Launcher {
 												lock (syncLock) {
 													downloads.DownloadFileAsync(new Uri(_downloadUrl), fileName, syncLock);
 													System.Threading.Monitor.Wait(syncLock);
+													if (this.downloadError != null) throw this.downloadError;
 												}
 											} catch (Exception ex) {
 												this.Log("An error occured while downloading file " + fileName + " from " + _downloadUrl);
