@@ -336,11 +336,13 @@ namespace Diablo_Launcher {
 
 							if (fileName.Equals("")) {
 								this.Log("Malformed " + _xmlFileName + ".");
+								xmllist.Close();
 								return;
 							}
 
 							if (!IsInsideWorkingDirectory(fileName) || !IsInsideWorkingDirectory("./tmp/" + fileName)) {
 								this.Log("Malformed " + _xmlFileName + ": invalid file name " + fileName + ".");
+								xmllist.Close();
 								return;
 							}
 
@@ -408,6 +410,7 @@ namespace Diablo_Launcher {
 											fileChecksum = this.GetCRC32(fileName);
 											if (!crcSum.Equals("") & !crcSum.Equals(fileChecksum)) {
 												this.Log("Checksum of downloaded file (" + fileName + ") from " + _downloadUrl + " doesn't match the specified checksum. Please try again later.");
+												xmllist.Close();
 												return;
 											}
 
@@ -429,6 +432,7 @@ namespace Diablo_Launcher {
 							totalFiles += 1;
 							if (!downloadFinished) {
 								this.Log("An error occured while updating file " + fileName + ". Please restart and try again.");
+								xmllist.Close();
 								return;
 							}
 						}
