@@ -460,6 +460,7 @@ namespace Diablo_Launcher {
 			if (restartRequired) {
 				Microsoft.VisualBasic.Interaction.MsgBox("An updated file requires the Launcher to restart to function correctly. Restarting Now!");
 				System.Windows.Forms.Application.Restart();
+				return; // The window is closing: no Play on it
 			}
 
 			this.SetText(this.playBtn, "Play");
