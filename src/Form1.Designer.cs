@@ -205,12 +205,12 @@ namespace Diablo_Launcher {
 		/// Sets the enabled state of a control.
 		/// </summary>
 		/// <param name="ctrl">The control to set.</param>
-		/// <param name="bool">The enabled state.</param>
-		private void SetEnabled(System.Windows.Forms.Control ctrl, bool @bool) {
+		/// <param name="enabled">The enabled state.</param>
+		private void SetEnabled(System.Windows.Forms.Control ctrl, bool enabled) {
 			if (ctrl.InvokeRequired) {
-				ctrl.Invoke(new SetEnabledDelegate(this.SetEnabled), ctrl, @bool);
+				ctrl.Invoke(new SetEnabledDelegate(this.SetEnabled), ctrl, enabled);
 			} else {
-				ctrl.Enabled = @bool;
+				ctrl.Enabled = enabled;
 			}
 		}
 		
@@ -468,7 +468,7 @@ namespace Diablo_Launcher {
 		}
 
 		// Delegate methods declaration
-		public delegate void SetEnabledDelegate(System.Windows.Forms.Control ctrl, bool @bool);
+		public delegate void SetEnabledDelegate(System.Windows.Forms.Control ctrl, bool enabled);
 		public delegate void SetTextDelegate(System.Windows.Forms.Control ctrl, string text);
 		public delegate void LogDelegate(string text);
 		public delegate void SetProgressDelegate(int progress);
