@@ -271,11 +271,8 @@ namespace Diablo_Launcher {
 		/// <param name="sender">Source object of the event.</param>
 		/// <param name="e">Event arguments.</param>
 		private void Downloads_ProgressChanged(object sender, System.Net.DownloadProgressChangedEventArgs e) {
-			double num1 = double.Parse(e.BytesReceived.ToString());
-			double num2 = double.Parse(e.TotalBytesToReceive.ToString());
-			if (num2 <= 0) return; // The server sent no length, so the progress is unknown
-			double num3 = num1 / num2 * 100;
-			this.SetProgress(int.Parse(System.Math.Truncate(num3).ToString()));
+			if (e.TotalBytesToReceive <= 0) return; // The server sent no length, so the progress is unknown
+			this.SetProgress((int)((double)e.BytesReceived / e.TotalBytesToReceive * 100));
 		}
 		
 		/// <summary>
