@@ -74,10 +74,10 @@ namespace Diablo_Launcher {
 					int tmp = i;
 					for (int j = 8; j >= 1; j--) {
 						if ((tmp & 1) != 0) {
-							tmp = (int)((tmp & -2) / 2L & 0x7FFFFFFFL);
+							tmp = (int)((uint)tmp >> 1);
 							tmp ^= poly;
 						} else {
-							tmp = (int)((tmp & -2) / 2L & 0x7FFFFFFFL);
+							tmp = (int)((uint)tmp >> 1);
 						}
 					}
 
@@ -86,10 +86,9 @@ namespace Diablo_Launcher {
 
 				while (count > 0) {
 					int crc_pos;
-					int loopTo = count - 1;
-					for (int i = 0; i <= loopTo; i++) {
+					for (int i = 0; i < count; i++) {
 						crc_pos = crc & 0xFF ^ buffer[i];
-						crc = (crc & -256) / 256 & 0xFFFFFF;
+						crc = (int)((uint)crc >> 8);
 						crc ^= crc_table[crc_pos];
 					}
 
