@@ -232,8 +232,7 @@ namespace Diablo_Launcher {
 		/// <param name="text">The text to log.</param>
 		private void Log(string text) {
 			using (System.IO.StreamWriter w = System.IO.File.AppendText("laucnher_log.txt")) {
-				string timestamp = "[" + Microsoft.VisualBasic.DateAndTime.TimeOfDay.ToString("HH:mm:ss") + "] " + text;
-				w.WriteLine(timestamp);
+				w.WriteLine("[" + Microsoft.VisualBasic.DateAndTime.TimeOfDay.ToString("HH:mm:ss") + "] " + text);
 			}
 		}
 		
@@ -436,14 +435,14 @@ namespace Diablo_Launcher {
 				}
 			}
 			xmllist.Close();
-			this.Log("Finished checking " + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(totalFiles) + " file(s) for updates");
+			this.Log("Finished checking " + totalFiles + " file(s) for updates");
 
 			// Check server IP, if it isn't 203.0.113.136, realm.reg is imported.
 			string serverIp = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Diablo_Launcher.My.MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\Software\\Blizzard Entertainment\\Diablo II", "BNETIP", ""));
 
 			if (!serverIp.Equals("203.0.113.136")) {
 				if (System.IO.File.Exists("realm.reg")) {
-					string fullPath = "\"" + Diablo_Launcher.My.MyProject.Application.Info.DirectoryPath + Convert.ToString(System.IO.Path.DirectorySeparatorChar) + "realm.reg\"";
+					string fullPath = "\"" + Diablo_Launcher.My.MyProject.Application.Info.DirectoryPath + System.IO.Path.DirectorySeparatorChar + "realm.reg\"";
 					System.Diagnostics.Process process = System.Diagnostics.Process.Start("regedit.exe", "/s " + fullPath);
 					process.WaitForExit();
 					process.Close();
@@ -669,7 +668,7 @@ namespace Diablo_Launcher {
 			// 
 			// PictureBox1
 			// 
-			this.PictureBox1.Image = (System.Drawing.Image)Diablo_Launcher.My.Resources.Resources.banner;
+			this.PictureBox1.Image = Diablo_Launcher.My.Resources.Resources.banner;
 			this.PictureBox1.Location = new System.Drawing.Point(12, 12);
 			this.PictureBox1.Name = "PictureBox1";
 			this.PictureBox1.Size = new System.Drawing.Size(397, 137);
