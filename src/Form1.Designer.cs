@@ -359,7 +359,7 @@ namespace Diablo_Launcher {
 
 							// Compare CRC sums
 							string fileChecksum = this.GetCRC32(fileName);
-							if (!crcSum.Equals("") & crcSum.Equals(fileChecksum) & !downloadFinished) {
+							if (!crcSum.Equals("") && crcSum.Equals(fileChecksum) && !downloadFinished) {
 								this.Log("File " + fileName + " is up-to-date");
 								downloadFinished = true;
 							}
@@ -403,7 +403,7 @@ namespace Diablo_Launcher {
 
 											// Check if CRC matches
 											fileChecksum = this.GetCRC32(fileName);
-											if (!crcSum.Equals("") & !crcSum.Equals(fileChecksum)) {
+											if (!crcSum.Equals("") && !crcSum.Equals(fileChecksum)) {
 												this.Log("Checksum of downloaded file (" + fileName + ") from " + _downloadUrl + " doesn't match the specified checksum. Please try again later.");
 												xmllist.Close();
 												return;
@@ -412,7 +412,7 @@ namespace Diablo_Launcher {
 											// File downloaded successfully. Breaking out.
 											downloadFinished = true;
 
-											// Check if required restarrt
+											// Check if required restart
 											if (requiredFile)
 												restartRequired = true;
 										}
