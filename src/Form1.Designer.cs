@@ -111,9 +111,9 @@ namespace Diablo_Launcher {
 		private void Form1_Load(object sender, System.EventArgs e) {
 			if (!Diablo_Launcher.My.MyProject.Computer.FileSystem.DirectoryExists("./tmp"))
 				Diablo_Launcher.My.MyProject.Computer.FileSystem.CreateDirectory("./tmp");
-			foreach (string _fileEntry in Diablo_Launcher.My.MyProject.Computer.FileSystem.GetFiles("./tmp/", Microsoft.VisualBasic.FileIO.SearchOption.SearchAllSubDirectories, "*.*")) {
+			foreach (string fileEntry in Diablo_Launcher.My.MyProject.Computer.FileSystem.GetFiles("./tmp/", Microsoft.VisualBasic.FileIO.SearchOption.SearchAllSubDirectories, "*.*")) {
 				try {
-					Diablo_Launcher.My.MyProject.Computer.FileSystem.DeleteFile(_fileEntry, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.DeletePermanently, Microsoft.VisualBasic.FileIO.UICancelOption.ThrowException);
+					Diablo_Launcher.My.MyProject.Computer.FileSystem.DeleteFile(fileEntry, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.DeletePermanently, Microsoft.VisualBasic.FileIO.UICancelOption.ThrowException);
 				} catch (Exception ex) {
 				}
 			}
@@ -292,18 +292,18 @@ namespace Diablo_Launcher {
 			this.SetText(this.playBtn, "Updating...");
 
 			this.Log("Searching for updates...");
-			const string _xmlFileName = "./tmp/files.xml";
-			string _xmlUrl = "http://www.realm-portal.example/downloads/files.xml";
+			const string xmlFileName = "./tmp/files.xml";
+			string xmlUrl = "http://www.realm-portal.example/downloads/files.xml";
 			System.Net.WebClient downloads = new System.Net.WebClient();
 			try {
-				downloads.DownloadFile(_xmlUrl, _xmlFileName);
+				downloads.DownloadFile(xmlUrl, xmlFileName);
 			} catch (Exception ex) {
 				this.SetText(this.playBtn, "Error!");
 				this.Log("An error occured checking for updates. Please try again later.");
 				return;
 			}
 
-			System.Xml.XmlTextReader xmllist = new System.Xml.XmlTextReader(_xmlFileName);
+			System.Xml.XmlTextReader xmllist = new System.Xml.XmlTextReader(xmlFileName);
 			xmllist.XmlResolver = null;
 
 			bool restartRequired = false;
@@ -330,13 +330,13 @@ namespace Diablo_Launcher {
 							}
 
 							if (fileName.Equals("")) {
-								this.Log("Malformed " + _xmlFileName + ".");
+								this.Log("Malformed " + xmlFileName + ".");
 								xmllist.Close();
 								return;
 							}
 
 							if (!IsInsideWorkingDirectory(fileName) || !IsInsideWorkingDirectory("./tmp/" + fileName)) {
-								this.Log("Malformed " + _xmlFileName + ": invalid file name " + fileName + ".");
+								this.Log("Malformed " + xmlFileName + ": invalid file name " + fileName + ".");
 								xmllist.Close();
 								return;
 							}
@@ -381,30 +381,30 @@ namespace Diablo_Launcher {
 											}
 
 											// Download it
-											string _downloadUrl = xmllist.ReadInnerXml();
+											string downloadUrl = xmllist.ReadInnerXml();
 											endReached = xmllist.NodeType == System.Xml.XmlNodeType.EndElement; // On </file> already when no whitespace follows </url>
-											this.Log("Downloading file " + fileName + " from " + _downloadUrl);
+											this.Log("Downloading file " + fileName + " from " + downloadUrl);
 											downloads = new System.Net.WebClient();
 											downloads.DownloadProgressChanged += this.Downloads_ProgressChanged;
 											downloads.DownloadFileCompleted += this.Downloads_DownloadCompleted;
 											try {
 												object syncLock = new object();
 												lock (syncLock) {
-													downloads.DownloadFileAsync(new Uri(_downloadUrl), fileName, syncLock);
+													downloads.DownloadFileAsync(new Uri(downloadUrl), fileName, syncLock);
 													System.Threading.Monitor.Wait(syncLock);
 													if (this.downloadError != null) throw this.downloadError;
 												}
 											} catch (Exception ex) {
-												this.Log("An error occured while downloading file " + fileName + " from " + _downloadUrl);
+												this.Log("An error occured while downloading file " + fileName + " from " + downloadUrl);
 												break;
 											}
 
-											this.Log("Successfully downloaded file " + fileName + " from " + _downloadUrl);
+											this.Log("Successfully downloaded file " + fileName + " from " + downloadUrl);
 
 											// Check if CRC matches
 											fileChecksum = this.GetCRC32(fileName);
 											if (!crcSum.Equals("") && !crcSum.Equals(fileChecksum)) {
-												this.Log("Checksum of downloaded file (" + fileName + ") from " + _downloadUrl + " doesn't match the specified checksum. Please try again later.");
+												this.Log("Checksum of downloaded file (" + fileName + ") from " + downloadUrl + " doesn't match the specified checksum. Please try again later.");
 												xmllist.Close();
 												return;
 											}
