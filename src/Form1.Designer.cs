@@ -98,7 +98,7 @@ namespace Diablo_Launcher {
 				fileStream.Close();
 
 				return Microsoft.VisualBasic.Conversion.Hex(~crc);
-			} catch (Exception ex) {
+			} catch (Exception) {
 				return "";
 			}
 		}
@@ -114,7 +114,7 @@ namespace Diablo_Launcher {
 			foreach (string fileEntry in Diablo_Launcher.My.MyProject.Computer.FileSystem.GetFiles("./tmp/", Microsoft.VisualBasic.FileIO.SearchOption.SearchAllSubDirectories, "*.*")) {
 				try {
 					Diablo_Launcher.My.MyProject.Computer.FileSystem.DeleteFile(fileEntry, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.DeletePermanently, Microsoft.VisualBasic.FileIO.UICancelOption.ThrowException);
-				} catch (Exception ex) {
+				} catch (Exception) {
 				}
 			}
 
@@ -133,7 +133,7 @@ namespace Diablo_Launcher {
 			psi.FileName = "Diablo II.exe";
 			try {
 				Diablo_Launcher.My.MyProject.Computer.Registry.SetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion\\AppCompatFlags\\Layers", Diablo_Launcher.My.MyProject.Computer.FileSystem.CurrentDirectory + "\\" + psi.FileName, "~ DisableNXShowUI RUNASADMIN");
-			} catch (Exception ex) {
+			} catch (Exception) {
 				Microsoft.VisualBasic.Interaction.MsgBox("You don't have the required admin rights. Run the launcher as admin and try again!");
 				this.Close();
 				return;
@@ -297,7 +297,7 @@ namespace Diablo_Launcher {
 			System.Net.WebClient downloads = new System.Net.WebClient();
 			try {
 				downloads.DownloadFile(xmlUrl, xmlFileName);
-			} catch (Exception ex) {
+			} catch (Exception) {
 				this.SetText(this.playBtn, "Error!");
 				this.Log("An error occured checking for updates. Please try again later.");
 				return;
@@ -376,7 +376,7 @@ namespace Diablo_Launcher {
 												try {
 													Diablo_Launcher.My.MyProject.Computer.FileSystem.CreateDirectory(System.IO.Path.GetDirectoryName("./tmp/" + fileName));
 													System.IO.File.Move(fileName, "./tmp/" + fileName);
-												} catch (Exception ex) {
+												} catch (Exception) {
 												}
 											}
 
@@ -394,7 +394,7 @@ namespace Diablo_Launcher {
 													System.Threading.Monitor.Wait(syncLock);
 													if (this.downloadError != null) throw this.downloadError;
 												}
-											} catch (Exception ex) {
+											} catch (Exception) {
 												this.Log("An error occured while downloading file " + fileName + " from " + downloadUrl);
 												break;
 											}
