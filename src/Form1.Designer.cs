@@ -344,8 +344,9 @@ namespace Diablo_Launcher {
 							// Making folders if they don't exist
 							if (fileName.Contains("/")) {
 								string[] directory = Microsoft.VisualBasic.Strings.Split(fileName, "/");
-								if (!Diablo_Launcher.My.MyProject.Computer.FileSystem.DirectoryExists("./" + string.Join("/", directory, 0, directory.Length - 1)))
-									Diablo_Launcher.My.MyProject.Computer.FileSystem.CreateDirectory("./" + string.Join("/", directory, 0, directory.Length - 1));
+								string folder = "./" + string.Join("/", directory, 0, directory.Length - 1);
+								if (!Diablo_Launcher.My.MyProject.Computer.FileSystem.DirectoryExists(folder))
+									Diablo_Launcher.My.MyProject.Computer.FileSystem.CreateDirectory(folder);
 								fileName = "./" + fileName;
 							}
 
